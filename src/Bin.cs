@@ -46,4 +46,11 @@ public class Bin : Chess {
 		Move(x1, y1);
 		mousepos = new Vector2 (-1, -1);
 	}
+
+	public void OnPointDrag()
+	{
+		if (GetComponent<Image>().color.a < 0.9)
+			return;
+		mousepos = Input.mousePosition;
+	}
 }

@@ -28,16 +28,13 @@ public class Select : MonoBehaviour {
 			{
 				Vector2 moveTo = new Vector2(0,0);
 				// This is the swipe slope. A purely horizontal swipe divides by zero and gives
-				// infinity. Each band picks one unit step.
+				// infinity. A swipe mostly across (|k| > 1) steps one column toward dir.x, any
+				// other one row, up on the screen being row + 1.
 				float k = (dir.x)/(dir.y);
-				if ((k) > 1)
-					moveTo = new Vector2(0,1);
-				else if (k>0 && k <= 1)
-					moveTo = new Vector2(1,0);
-				else if (k<0 && k >= -1)
-					moveTo = new Vector2(0, -1);
-				else if (k < -1)
-					moveTo = new Vector2(-1, 0);
+				if (Mathf.Abs(k) > 1)
+					moveTo = new Vector2(Mathf.Sign(dir.x), 0);
+				else
+					moveTo = new Vector2(0, -Mathf.Sign(dir.y));
 				// OnPointDown comes first so pos is refreshed before the step is added.
 				Chess chessthis = transform.parent.GetComponent<Chess>();
 				chessthis.OnPointDown();

@@ -1,15 +1,15 @@
 using UnityEngine;
 
 
-public class chess : MonoBehaviour {
+public class Chess : MonoBehaviour {
 
-	private Background background;
-	private int GRIDSIZE = 64;
+	protected Background background;
+	protected int GRIDSIZE = 64;
 	public Vector2 pos = new Vector2(0,0);
-	private Vector2 mousepos;
+	protected Vector2 mousepos;
 	public int chessType;
 	private AudioSource sound;
-	private int id;
+	protected int id;
 
 	void Start () 
 	{
@@ -60,6 +60,14 @@ public class chess : MonoBehaviour {
 			}
 		}
 		
+		Move(x1, y1);
+		// The value (-1,-1) marks that no drag is active, so LateUpdate stops following the
+		// pointer.
+		mousepos = new Vector2 (-1, -1);
+	}
+	
+	public void Move(float x1, float y1)
+	{
 		// Anything outside the 9 by 10 grid, or refused by Round, falls to the else branch. The
 		// piece returns to its old cell with a sound.
 		if (x1>=1 && x1<=9 && y1>=1 && y1<=10 && background.Round(pos.x, pos.y, x1, y1))
@@ -77,9 +85,6 @@ public class chess : MonoBehaviour {
 			transform.localPosition = new Vector3((float)newx, (float)newy, 0);
 			sound.Play ();
 		}
-		// The value (-1,-1) marks that no drag is active, so LateUpdate stops following the
-		// pointer.
-		mousepos = new Vector2 (-1, -1);
 	}
 	
 	public void OnPointDrag () {
