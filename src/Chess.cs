@@ -72,17 +72,13 @@ public class Chess : MonoBehaviour {
 		// piece returns to its old cell with a sound.
 		if (x1>=1 && x1<=9 && y1>=1 && y1<=10 && background.Round(pos.x, pos.y, x1, y1))
 		{
-            double newx = (-5+x1)*64;
-            double newy = (-5.5+y1)*64;
-            transform.localPosition = new Vector3((float)newx, (float)newy, 0);
+			transform.localPosition = new Vector3((-5+x1)*GRIDSIZE, (-5.5f+y1)*GRIDSIZE, 0);
 			pos.x = x1;
 			pos.y = y1;
 		}
 		else
 		{
-			double newx = (-5+pos.x)*64;
-			double newy = (-5.5+pos.y)*64;
-			transform.localPosition = new Vector3((float)newx, (float)newy, 0);
+			transform.localPosition = new Vector3((-5+pos.x)*GRIDSIZE, (-5.5f+pos.y)*GRIDSIZE, 0);
 			sound.Play ();
 		}
 	}
